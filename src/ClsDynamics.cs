@@ -447,6 +447,9 @@ namespace GeoLabel
             {
                 if (IconStatus == true)
                 {
+                    FrmLabelCoordinates.FormOptions.ImgLock.Visible = true;
+                    FrmLabelCoordinates.FormOptions.ImgLock.Enabled = true;
+
                     FrmLabelCoordinates.FormOptions.ImgUnlock.Visible = false;
                     FrmLabelCoordinates.FormOptions.ImgUnlock.Enabled = false;
                 }

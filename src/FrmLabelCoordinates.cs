@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Bentley.MicroStation.InteropServices;
 using Bentley.Interop.MicroStationDGN;
-using Bentley.Collections;
-using Bentley.Exceptions;
 using Bentley.MicroStation;
 using Bentley.MicroStation.WinForms;
 
