@@ -23,7 +23,7 @@ namespace GeoLabel.Tests
             Assert.Equal("NL", form.CmbSeparator.SelectedItem);
             Assert.Equal("Latitude/Longitude", form.CmbOrder.SelectedItem);
             Assert.Equal(2, form.TxtPrecisao.Value);
-            Assert.Equal("0", form.OffsetX.Text + form.OffsetY.Text.Replace("0", ""));
+            Assert.Equal(new[] { "0", "0" }, new[] { form.OffsetX.Text, form.OffsetY.Text });
             Assert.Equal(124, form.gpBoxAnnotation.Height);
             Assert.Equal("GeoLabel is aleady running!", KeyinMessage("GeoLabel"));
         }
@@ -31,8 +31,7 @@ namespace GeoLabel.Tests
         [Fact]
         public void GeoLabelKeyinRefusesAFileWithoutCoordinateSystem()
         {
-            Start(Utm23S);
-            Run(() => { MainForm.Close(); Bentley.MicroStation.Host.Open(null); });
+            Run(() => { MainForm?.Close(); Bentley.MicroStation.Host.Open(null); });
 
             Assert.Equal("File don't have a valid Geographic Coordinate System!", KeyinMessage("GeoLabel"));
             Assert.Null(MainForm);
