@@ -83,9 +83,7 @@ namespace Bentley.Interop.MicroStationDGN
 
         public TextElement CreateTextElement1(Element Template, string Text, ref Point3d Origin, ref Matrix3d Rotation)
         {
-            TextElement element = new TextElement(Origin, ActiveSettings.TextStyle);
-            element.Lines.Add(Text);
-            return element;
+            return new TextElement(Origin, ActiveSettings.TextStyle, Text);
         }
 
         public TextNodeElement CreateTextNodeElement1(Element Template, ref Point3d Origin, ref Matrix3d Rotation)
@@ -206,8 +204,9 @@ namespace Bentley.Interop.MicroStationDGN
 
     public class TextElement : Element
     {
-        internal TextElement(Point3d origin, TextStyle style) : base(origin, style)
+        internal TextElement(Point3d origin, TextStyle style, string text) : base(origin, style)
         {
+            Lines.Add(text);
         }
 
         public TextStyle TextStyle
@@ -229,7 +228,7 @@ namespace Bentley.Interop.MicroStationDGN
 
         public ElementEnumerator GetSubElements()
         {
-            return new ElementEnumerator(Lines.Select(line => { TextElement element = new TextElement(Origin, Style); element.Lines.Add(line); return element; }));
+            return new ElementEnumerator(Lines.Select(line => new TextElement(Origin, Style, line)));
         }
     }
 
