@@ -39,7 +39,7 @@ namespace GeoLabel
             try
             {
                 // Instances
-                GetFrmControlValues clsGetFrmControlValues = null; clsGetFrmControlValues = new GetFrmControlValues();
+                GetFrmControlValues clsGetFrmControlValues = new GetFrmControlValues();
                 GeoFunctions clsGeoCoordinateText = new GeoFunctions();
 
                 // Form Instances
@@ -59,13 +59,10 @@ namespace GeoLabel
                 // Labels
                 if (clsGetFrmControlValues.CmbSeparatorStr == "NL")
                 {
-                    string XYTX = null;
-                    string XYTY = null;
-
                     string[] XYout = clsGeoCoordinateText.GeoCoordinateText(Point, clsGetFrmControlValues.CmbOrderIndexInt, clsGetFrmControlValues.CmbSeparatorStr).Split('#');
 
-                    XYTX = XYout[0];
-                    XYTY = XYout[1];
+                    string XYTX = XYout[0];
+                    string XYTY = XYout[1];
 
                     // Label
                     txNodeElm = app.CreateTextNodeElement1(null, ref PointOffset, ref pMatrix3dIdentity);
@@ -83,8 +80,7 @@ namespace GeoLabel
                 }
                 else
                 {
-                    string XYTxt = "";
-                    XYTxt = clsGeoCoordinateText.GeoCoordinateText(Point, clsGetFrmControlValues.CmbOrderIndexInt, clsGetFrmControlValues.CmbSeparatorStr);
+                    string XYTxt = clsGeoCoordinateText.GeoCoordinateText(Point, clsGetFrmControlValues.CmbOrderIndexInt, clsGetFrmControlValues.CmbSeparatorStr);
 
                     // Label
                     txElm = app.CreateTextElement1(null, XYTxt, ref PointOffset, ref pMatrix3dIdentity);
@@ -177,7 +173,7 @@ namespace GeoLabel
             try
             {
                 // Instance
-                SetFrmOptionsValues clsSetFrmOptionsValues = null; clsSetFrmOptionsValues = new SetFrmOptionsValues();
+                SetFrmOptionsValues clsSetFrmOptionsValues = new SetFrmOptionsValues();
 
                 if (eText.IsTextElement())
                 {
