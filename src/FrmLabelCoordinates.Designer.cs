@@ -25,7 +25,7 @@ namespace GeoLabel
             this.lblYOffset = new System.Windows.Forms.Label();
             this.lblXOffset = new System.Windows.Forms.Label();
             this.gpBox3 = new System.Windows.Forms.GroupBox();
-            this.CmbOptions = new System.Windows.Forms.Button();
+            this.CmdOptions = new System.Windows.Forms.Button();
             this.CmbSeparator = new System.Windows.Forms.ComboBox();
             this.LblSeparator = new System.Windows.Forms.Label();
             this.TxtPrecisao = new System.Windows.Forms.NumericUpDown();
@@ -150,7 +150,7 @@ namespace GeoLabel
             // 
             // gpBox3
             // 
-            this.gpBox3.Controls.Add(this.CmbOptions);
+            this.gpBox3.Controls.Add(this.CmdOptions);
             this.gpBox3.Location = new System.Drawing.Point(130, 125);
             this.gpBox3.Name = "gpBox3";
             this.gpBox3.Size = new System.Drawing.Size(100, 70);
@@ -158,16 +158,16 @@ namespace GeoLabel
             this.gpBox3.TabStop = false;
             this.gpBox3.Text = "Options:";
             // 
-            // CmbOptions
+            // CmdOptions
             // 
-            this.CmbOptions.AutoSize = true;
-            this.CmbOptions.Image = global::GeoLabel.Properties.Resources.Properties;
-            this.CmbOptions.Location = new System.Drawing.Point(25, 20);
-            this.CmbOptions.Name = "CmbOptions";
-            this.CmbOptions.Size = new System.Drawing.Size(51, 38);
-            this.CmbOptions.TabIndex = 0;
-            this.CmbOptions.UseVisualStyleBackColor = true;
-            this.CmbOptions.Click += new System.EventHandler(this.CmbOptions_Click);
+            this.CmdOptions.AutoSize = true;
+            this.CmdOptions.Image = global::GeoLabel.Properties.Resources.Properties;
+            this.CmdOptions.Location = new System.Drawing.Point(25, 20);
+            this.CmdOptions.Name = "CmdOptions";
+            this.CmdOptions.Size = new System.Drawing.Size(51, 38);
+            this.CmdOptions.TabIndex = 0;
+            this.CmdOptions.UseVisualStyleBackColor = true;
+            this.CmdOptions.Click += new System.EventHandler(this.CmdOptions_Click);
             // 
             // CmbSeparator
             // 
@@ -314,7 +314,7 @@ namespace GeoLabel
         public System.Windows.Forms.TextBox OffsetX;
         public System.Windows.Forms.ComboBox CmbOrder;
         private System.Windows.Forms.Label lblOrder;
-        private System.Windows.Forms.Button CmbOptions;
+        private System.Windows.Forms.Button CmdOptions;
         public System.Windows.Forms.Label LblStatus;
     }
 }

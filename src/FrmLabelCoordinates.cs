@@ -91,7 +91,7 @@ namespace GeoLabel
             OffsetY.SelectAll();
         }
 
-        private void CmbOptions_Click(object sender, EventArgs e)
+        private void CmdOptions_Click(object sender, EventArgs e)
         {
             if (!Globals.FrmOptionsLoaded)
             {

@@ -87,8 +87,8 @@ namespace GeoLabel.Tests
         {
             FrmLabelCoordinates form = Start(Utm23S);
             TextStyle style = Utilities.ComApp.ActiveSettings.TextStyle;
-            Click(Find(form, "CmbOptions"));
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
+            Click(Find(form, "CmdOptions"));
             FrmOptions options = Application.OpenForms.OfType<FrmOptions>().Single();
 
             Assert.Equal(style.Font.Name, options.CmbFontName.SelectedItem);
@@ -112,7 +112,7 @@ namespace GeoLabel.Tests
             Run(() => form.CmbSeparator.SelectedItem = ",");
             Click(form.CmdAnnotate);
             Keyin("xy=333000,7394000", "reset");
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
             FrmOptions options = FrmLabelCoordinates.FormOptions;
             string font = (string)options.CmbFontName.SelectedItem;
             Run(() => { options.CmbFontName.SelectedIndex = 1; options.FTHeight.Text = "4"; options.FTWidth.Text = "3"; options.CmbTXJ.SelectedItem = "Right Bottom"; });
@@ -137,9 +137,9 @@ namespace GeoLabel.Tests
         public void ClosingTheFormsLetsThemOpenAgain()
         {
             FrmLabelCoordinates form = Start(Utm23S);
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
             Run(() => FrmLabelCoordinates.FormOptions.Close());
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
             Assert.Single(Application.OpenForms.OfType<FrmOptions>());
 
             Run(() => form.Close());

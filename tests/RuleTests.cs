@@ -60,7 +60,7 @@ namespace GeoLabel.Tests
         public void TheNineJustificationsGoBothWays()
         {
             FrmLabelCoordinates form = Start(Utm23S);
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
             FrmOptions options = FrmLabelCoordinates.FormOptions;
             foreach (string item in options.CmbTXJ.Items.Cast<string>().ToList())
             {
@@ -80,7 +80,7 @@ namespace GeoLabel.Tests
         public void TheLockCopiesHeightToWidthWhileLocked()
         {
             FrmLabelCoordinates form = Start(Utm23S);
-            Click(Find(form, "CmbOptions"));
+            Click(Find(form, "CmdOptions"));
             FrmOptions options = FrmLabelCoordinates.FormOptions;
 
             Run(() => options.FTHeight.Text = "2");
