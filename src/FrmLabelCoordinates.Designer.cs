@@ -19,12 +19,12 @@ namespace GeoLabel
             this.CmbOrder = new System.Windows.Forms.ComboBox();
             this.lblOrder = new System.Windows.Forms.Label();
             this.ChkExpandForm = new System.Windows.Forms.CheckBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.gpBoxOffset = new System.Windows.Forms.GroupBox();
             this.OffsetY = new System.Windows.Forms.TextBox();
             this.OffsetX = new System.Windows.Forms.TextBox();
             this.lblYOffset = new System.Windows.Forms.Label();
             this.lblXOffset = new System.Windows.Forms.Label();
-            this.gpBox3 = new System.Windows.Forms.GroupBox();
+            this.gpBoxOptions = new System.Windows.Forms.GroupBox();
             this.CmdOptions = new System.Windows.Forms.Button();
             this.CmbSeparator = new System.Windows.Forms.ComboBox();
             this.LblSeparator = new System.Windows.Forms.Label();
@@ -35,8 +35,8 @@ namespace GeoLabel
             this.CmdAnnotate = new System.Windows.Forms.Button();
             this.LblStatus = new System.Windows.Forms.Label();
             this.gpBoxAnnotation.SuspendLayout();
-            this.groupBox1.SuspendLayout();
-            this.gpBox3.SuspendLayout();
+            this.gpBoxOffset.SuspendLayout();
+            this.gpBoxOptions.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TxtPrecisao)).BeginInit();
             this.SuspendLayout();
             // 
@@ -45,8 +45,8 @@ namespace GeoLabel
             this.gpBoxAnnotation.Controls.Add(this.CmbOrder);
             this.gpBoxAnnotation.Controls.Add(this.lblOrder);
             this.gpBoxAnnotation.Controls.Add(this.ChkExpandForm);
-            this.gpBoxAnnotation.Controls.Add(this.groupBox1);
-            this.gpBoxAnnotation.Controls.Add(this.gpBox3);
+            this.gpBoxAnnotation.Controls.Add(this.gpBoxOffset);
+            this.gpBoxAnnotation.Controls.Add(this.gpBoxOptions);
             this.gpBoxAnnotation.Controls.Add(this.CmbSeparator);
             this.gpBoxAnnotation.Controls.Add(this.LblSeparator);
             this.gpBoxAnnotation.Controls.Add(this.TxtPrecisao);
@@ -95,18 +95,18 @@ namespace GeoLabel
             this.ChkExpandForm.UseVisualStyleBackColor = true;
             this.ChkExpandForm.CheckedChanged += new System.EventHandler(this.ChkExpandForm_CheckedChanged);
             // 
-            // groupBox1
+            // gpBoxOffset
             // 
-            this.groupBox1.Controls.Add(this.OffsetY);
-            this.groupBox1.Controls.Add(this.OffsetX);
-            this.groupBox1.Controls.Add(this.lblYOffset);
-            this.groupBox1.Controls.Add(this.lblXOffset);
-            this.groupBox1.Location = new System.Drawing.Point(9, 125);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(109, 70);
-            this.groupBox1.TabIndex = 4;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Offset options:";
+            this.gpBoxOffset.Controls.Add(this.OffsetY);
+            this.gpBoxOffset.Controls.Add(this.OffsetX);
+            this.gpBoxOffset.Controls.Add(this.lblYOffset);
+            this.gpBoxOffset.Controls.Add(this.lblXOffset);
+            this.gpBoxOffset.Location = new System.Drawing.Point(9, 125);
+            this.gpBoxOffset.Name = "gpBoxOffset";
+            this.gpBoxOffset.Size = new System.Drawing.Size(109, 70);
+            this.gpBoxOffset.TabIndex = 4;
+            this.gpBoxOffset.TabStop = false;
+            this.gpBoxOffset.Text = "Offset options:";
             // 
             // OffsetY
             // 
@@ -148,15 +148,15 @@ namespace GeoLabel
             this.lblXOffset.TabIndex = 0;
             this.lblXOffset.Text = "X:";
             // 
-            // gpBox3
+            // gpBoxOptions
             // 
-            this.gpBox3.Controls.Add(this.CmdOptions);
-            this.gpBox3.Location = new System.Drawing.Point(130, 125);
-            this.gpBox3.Name = "gpBox3";
-            this.gpBox3.Size = new System.Drawing.Size(100, 70);
-            this.gpBox3.TabIndex = 5;
-            this.gpBox3.TabStop = false;
-            this.gpBox3.Text = "Options:";
+            this.gpBoxOptions.Controls.Add(this.CmdOptions);
+            this.gpBoxOptions.Location = new System.Drawing.Point(130, 125);
+            this.gpBoxOptions.Name = "gpBoxOptions";
+            this.gpBoxOptions.Size = new System.Drawing.Size(100, 70);
+            this.gpBoxOptions.TabIndex = 5;
+            this.gpBoxOptions.TabStop = false;
+            this.gpBoxOptions.Text = "Options:";
             // 
             // CmdOptions
             // 
@@ -288,10 +288,10 @@ namespace GeoLabel
             this.Load += new System.EventHandler(this.FrmLabelCoordinates_Load);
             this.gpBoxAnnotation.ResumeLayout(false);
             this.gpBoxAnnotation.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.gpBox3.ResumeLayout(false);
-            this.gpBox3.PerformLayout();
+            this.gpBoxOffset.ResumeLayout(false);
+            this.gpBoxOffset.PerformLayout();
+            this.gpBoxOptions.ResumeLayout(false);
+            this.gpBoxOptions.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TxtPrecisao)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -304,10 +304,10 @@ namespace GeoLabel
         public System.Windows.Forms.ComboBox CmbSeparator;
         private System.Windows.Forms.Label LblSeparator;
         private System.Windows.Forms.CheckBox ChkExpandForm;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox gpBoxOffset;
         private System.Windows.Forms.Label lblYOffset;
         private System.Windows.Forms.Label lblXOffset;
-        private System.Windows.Forms.GroupBox gpBox3;
+        private System.Windows.Forms.GroupBox gpBoxOptions;
         public System.Windows.Forms.GroupBox gpBoxAnnotation;
         public System.Windows.Forms.Button CmdAnnotate;
         public System.Windows.Forms.TextBox OffsetY;
