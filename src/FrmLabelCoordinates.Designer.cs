@@ -117,7 +117,7 @@ namespace GeoLabel
             this.OffsetY.Size = new System.Drawing.Size(70, 20);
             this.OffsetY.TabIndex = 3;
             this.OffsetY.Enter += new System.EventHandler(this.OffsetY_Enter);
-            this.OffsetY.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OffsetX_KeyPress);
+            this.OffsetY.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Offset_KeyPress);
             // 
             // OffsetX
             // 
@@ -128,7 +128,7 @@ namespace GeoLabel
             this.OffsetX.Size = new System.Drawing.Size(70, 20);
             this.OffsetX.TabIndex = 2;
             this.OffsetX.Enter += new System.EventHandler(this.OffsetX_Enter);
-            this.OffsetX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OffsetX_KeyPress);
+            this.OffsetX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Offset_KeyPress);
             // 
             // lblYOffset
             // 

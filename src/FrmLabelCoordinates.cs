@@ -67,7 +67,7 @@ namespace GeoLabel
             LblStatus.Location = new System.Drawing.Point(5, 132);
         }
 
-        private void OffsetX_KeyPress(object sender, KeyPressEventArgs e)
+        private void Offset_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != 8 && e.KeyChar != '.')
             {
