@@ -69,7 +69,7 @@ namespace GeoLabel
 
         private void Offset_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != 8 && e.KeyChar != '.')
+            if (!(Char.IsDigit(e.KeyChar)) && e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
             {
                 e.Handled = true;
                 return;
